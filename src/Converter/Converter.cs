@@ -49,7 +49,7 @@ public static class Converter
                 const string version0401 = "CV000401";
                 var fileNameConvert = fileName.Contains("V000400")
                     ? fileName.Replace("V000400", version0401)
-                    : fileName.Replace(".xml", "_" + version0401 + ".xml");
+                    : Path.GetFileNameWithoutExtension(fileName) + "_" + version0401 + Path.GetExtension(fileName);
                 fileNameConverted = pathFile.Replace(fileName, fileNameConvert);
 
                 pathSchema = Path.Combine("CBIStructures", "Sepa", "CBIPaymentRequest.00.04.01.xsd");
@@ -72,7 +72,7 @@ public static class Converter
                 var fileName = Path.GetFileName(pathFile);
                 var fileNameConvert = fileName.Contains("V000100")
                     ? fileName.Replace("V000100", version0101)
-                    : fileName.Replace(".xml", "_" + version0101 + ".xml");
+                    : Path.GetFileNameWithoutExtension(fileName) + "_" + version0101 + Path.GetExtension(fileName);
                 fileNameConverted = pathFile.Replace(fileName, fileNameConvert);
 
                 pathSchema = Path.Combine("CBIStructures", "RidSdd", "CBISDDReqLogMsg.00.01.01.xsd");
@@ -267,9 +267,10 @@ public static class Converter
             {
                 node.Name = newXNs.GetName(node.Name.LocalName);
                 foreach (var attr in node.Attributes()
-                             .Where(a => a.Name == oldNs.GetName(a.Name.LocalName)))
+                             .Where(a => a.Name == oldNs.GetName(a.Name.LocalName)).ToList())
                 {
-                    node.Name = newXNs.GetName(attr.Name.LocalName);
+                    attr.Remove();
+                    node.SetAttributeValue(newXNs.GetName(attr.Name.LocalName), attr.Value);
                 }
             }
         }

@@ -70,6 +70,36 @@ public class ConverterTests
     }
 
     [Fact]
+    public void ConvertFile_Sepa_MovesQualifiedAttributesToTheNewNamespace()
+    {
+        // L'attributo Ccy del primo importo qualificato con il vecchio namespace
+        var path = CopySample("Sepa_V000400.xml", xDoc =>
+        {
+            var amount = xDoc.Descendants().First(e => e.Name.LocalName == "InstdAmt");
+            amount.Attribute("Ccy")!.Remove();
+            amount.SetAttributeValue(xDoc.Root!.Name.Namespace + "Ccy", "EUR");
+        });
+
+        var amount = XDocument.Load(Converter.ConvertFile(path)).Descendants(Sepa + "Amt").First().Elements().Single();
+
+        Assert.Equal(Sepa + "InstdAmt", amount.Name);
+        Assert.Equal("EUR", amount.Attribute(Sepa + "Ccy")!.Value);
+    }
+
+    [Theory]
+    [InlineData("Sepa_V000400.xml", "DISTINTA_CV000401.XML", "CBIPaymentRequest.00.04.00")]
+    [InlineData("RidSdd.xml", "DISTINTA_CV000101.XML", "CBISDDReqLogMsg.00.01.00")]
+    public void ConvertFile_KeepsTheInputWhenTheNameHasNoVersion(string sample, string fileNameConverted, string version)
+    {
+        var copy = CopySample(sample);
+        var path = Path.Combine(Path.GetDirectoryName(copy)!, "DISTINTA.XML");
+        File.Move(copy, path);
+
+        Assert.Equal(Path.Combine(Path.GetDirectoryName(path)!, fileNameConverted), Converter.ConvertFile(path));
+        Assert.Equal(version, Converter.GetFileVersion(path));
+    }
+
+    [Fact]
     public void ConvertFile_Sepa_IsReadByTheModelClasses()
     {
         var converted = Converter.ConvertFile(CopySample("Sepa_V000400.xml"));
