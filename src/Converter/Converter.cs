@@ -149,16 +149,12 @@ public static class Converter
             .Descendants(xNs.GetName("Dbtr"))
             .Descendants(xNs.GetName("PstlAdr"));
 
-        var addressTags = addressBeneficiaryTags;
-        addressTags ??= new List<XElement>();
-        foreach (var addressTag in addressTags)
+        foreach (var addressTag in addressBeneficiaryTags ?? new List<XElement>())
         {
             UpdateAddress(xNs, addressTag);
         }
 
-        var addressDebtorTagsEnumerable = addressDebtorTags;
-        addressDebtorTagsEnumerable ??= new List<XElement>();
-        foreach (var addressTag in addressDebtorTagsEnumerable)
+        foreach (var addressTag in addressDebtorTags ?? new List<XElement>())
         {
             UpdateAddress(xNs, addressTag);
         }
