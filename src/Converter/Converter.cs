@@ -191,7 +191,7 @@ public static class Converter
         }
         else if (innerTagsAddress.All(e => e.Name != xNs.GetName("TwnNm")))
         {
-            throw new Exception($"Tag TwnNm mancante in PstlAdr");
+            throw new Exception("Tag TwnNm mancante in PstlAdr");
         }
     }
 
